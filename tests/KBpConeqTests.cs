@@ -188,13 +188,13 @@ namespace KBpConeqBD.Tests
         }
 
         [Fact]
-        public void ConexionPerdida_ProgramLoginDevuelveCeroConElError()
+        public void ConexionPerdida_ProgramLoginDevuelveUnoConElError()
         {
             Ingresar();
             g_host.Abort();
             object vDatos;
             string vError;
-            Assert.Equal(0, Ingresar("clave", out vDatos, out vError));
+            Assert.Equal(1, Ingresar("clave", out vDatos, out vError));
             Assert.Equal("The operation has timed out.", vError);
         }
     }

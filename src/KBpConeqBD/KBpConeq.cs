@@ -310,13 +310,13 @@ namespace KBpConeqBD
             {
                 p_data_out = 0;
                 p_txtError = commProblem.Message;
-                return 0;
+                return 1;
             }
             catch (System.TimeoutException timeProblem)
             {
                 p_data_out = 0;
                 p_txtError = timeProblem.Message;
-                return 0;
+                return 1;
             }
             catch (System.Exception ex)
             {
