@@ -7,7 +7,7 @@ namespace KBpConeqBD
     [Guid("88BB73A7-9F05-4A86-B1D8-C7EDE4A6724C")]
     public interface IKBpConeq
     {
-        void Set_Appserver(string valueA, string valueB);
+        void Set_Appserver(string pStServidor, string pStPuerto);
         int ProgramLogin(object p_data_in, out object p_data_out, out string p_txtError);
         int Generic(object pDataIN, out object pDataOUT);
 

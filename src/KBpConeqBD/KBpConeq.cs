@@ -18,8 +18,8 @@ namespace KBpConeqBD
         object g_data_in;
         object g_data_out;
         string g_Txterror;
-        string g_valueA;
-        string g_valueB;
+        string g_servidor;
+        string g_puerto;
 
         #region AppServerImplementation
         public object AS_ApplyUpdates(string ProviderName, object Delta, int MaxErrors, out int ErrorCount, ref object OwnerData)
@@ -271,17 +271,17 @@ namespace KBpConeqBD
 
         private void InicializaServer()
         {
-            this.Set_Appserver(g_valueA, g_valueB);
+            this.Set_Appserver(g_servidor, g_puerto);
             if (ProgramLogin(g_data_in, out g_data_out, out g_Txterror) == 1)
                 throw new System.Runtime.InteropServices.COMException(g_Txterror);
 
         }
         #region WCFClientMethod
-        public void Set_Appserver(string valueA, string valueB)
+        public void Set_Appserver(string pStServidor, string pStPuerto)
         {
-            g_valueA = valueA;
-            g_valueB = valueB;
-            com = new ServiceWrapper<ServiceReference.IKBpConeqWCF>(valueA, valueB).Channel;
+            g_servidor = pStServidor;
+            g_puerto = pStPuerto;
+            com = new ServiceWrapper<ServiceReference.IKBpConeqWCF>(pStServidor, pStPuerto).Channel;
         }
         private void OnChannelFaulted(object sender, EventArgs e)
         {
