@@ -14,7 +14,7 @@ namespace KBpConeqBD
 	public class KBpConeq : IKBpConeq, Midas.IAppServer, IDisposable
 	{
         ServiceReference.IKBpConeqWCF com;
-        private string Message = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
+        private string MensajeInactividad = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
         object g_data_in;
         object g_data_out;
         string g_Txterror;
@@ -139,7 +139,7 @@ namespace KBpConeqBD
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -168,7 +168,7 @@ namespace KBpConeqBD
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -197,7 +197,7 @@ namespace KBpConeqBD
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -226,7 +226,7 @@ namespace KBpConeqBD
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -254,7 +254,7 @@ namespace KBpConeqBD
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -352,11 +352,11 @@ namespace KBpConeqBD
             }
             catch (System.ServiceModel.CommunicationException commProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -380,11 +380,11 @@ namespace KBpConeqBD
             }
             catch (System.ServiceModel.CommunicationException commProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -404,11 +404,11 @@ namespace KBpConeqBD
             }
             catch (System.ServiceModel.CommunicationException commProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -433,11 +433,11 @@ namespace KBpConeqBD
             }
             catch (System.ServiceModel.CommunicationException commProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -463,11 +463,11 @@ namespace KBpConeqBD
             }
             catch (System.ServiceModel.CommunicationException commProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
@@ -490,11 +490,11 @@ namespace KBpConeqBD
             }
             catch (System.ServiceModel.CommunicationException commProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(commProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException timeProblem)
             {
-                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(timeProblem.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.Exception ex)
             {
