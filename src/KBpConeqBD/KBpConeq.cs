@@ -288,7 +288,7 @@ namespace KBpConeqBD
         }
         #endregion WCFClientMethod
 
-        #region WCF2CallsExpl
+        #region IKBpConeqImplementation
         public int ProgramLogin(object p_data_in, out object p_data_out, out string p_txtError)
         {
             try
@@ -545,7 +545,7 @@ namespace KBpConeqBD
             }
         }
 
-        #endregion WCF2CallsExpl
+        #endregion IKBpConeqImplementation
 
         public void Dispose()
         {
